@@ -5,6 +5,36 @@ using UnityEngine.UI;
 
 public partial class WeaponUpgradation : MonoBehaviour
 {
+    public GameObject buyWeapon;
+    public GameObject buyUpgrade;
+    public GameObject fullyUpgraded;
+    public GameObject equip;
+    public GameObject equiped;
+    public GameObject left;
+    public GameObject right;
+
+    public GameObject mission;
+    public GameObject weaponUpPanel;
+    public GameObject weaponBuyPanel;
+    public GameObject silverBuy;
+    public GameObject goldBuy;
+    public GameObject energyBuy;
+
+    public GameObject[] weapons;
+
+    public Text GunName;
+
+    public Image damageBar;
+    public Image bulletsBar;
+    public Image accuracyBar;
+    public Image rangeBar;
+
+    public AudioClip clickSound;
+
+    public GameObject cam;
+
+    int gunNumber;
+
     /// <summary>
     /// Advances the shop by one weapon and redraws it. The saved position runs from 1 to 20: 1–5
     /// are knives, 6–10 pistols, 11–15 rifles and 16–20 snipers. Position n shows weapons[n - 1].
