@@ -103,10 +103,10 @@ public class LevelJobTests : HostTest
         Assert.Contains("panel", Admob.Instance().NativeBanners);
         Assert.True(Active("loadingPanel"));
 
-        Run("wait 3", "show");
+        Run("wait 3");
         Assert.True(Active("MissionPanel"));
 
-        Run("load 1", "show");
+        Run("load 1");
         Assert.Empty(Admob.Instance().NativeBanners);
         Assert.True(Active("players[0]"));
     }
@@ -187,7 +187,7 @@ public class LevelJobTests : HostTest
         Assert.False(Active("pausePanel"));
         Assert.False(Banner("defaultBanner"));
 
-        Run("click InGameUI.OnPause", "click InGameUI.OnPuaseRestart", "wait 3", "show");
+        Run("click InGameUI.OnPause", "click InGameUI.OnPuaseRestart", "wait 3");
         Assert.Equal(1f, Time.timeScale);
         Assert.True(Active("MissionPanel"));
     }
@@ -211,7 +211,7 @@ public class LevelJobTests : HostTest
     public void RetryOpensTheMissionPanelAndTheFriendOffer()
     {
         Play("LevelCount 1", "ff 1");
-        Run("click InGameUI.OnRetry", "wait 3", "show");
+        Run("click InGameUI.OnRetry", "wait 3");
 
         Assert.True(Active("MissionPanel"));
         Assert.True(Active("playerFriend"));

@@ -55,7 +55,7 @@ public class MenuJobTests : HostTest
         Assert.False(Active("firstOne[1]"));
         Assert.Equal("20", Text("cash"));
 
-        Run("load 0", "show");
+        Run("load 0");
         Assert.False(Active("playerFriend"));
     }
 

@@ -156,7 +156,7 @@ public class RuleTests : HostTest
         Assert.Equal(0f, AudioListener.volume);
         Assert.Contains("panel", Admob.Instance().NativeBanners);
 
-        Run("wait 3", "show");
+        Run("wait 3");
         Assert.Equal(replay, Active("MissionPanel"));
         Assert.Equal(!replay, Active("Main1"));
         Assert.Equal(3, Pref("LevelCount"));
