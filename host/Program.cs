@@ -1,6 +1,6 @@
 // Example host: does the engine's part for the scripts on the engine stand-in (stubs/). It starts with
 // the menu scene loaded, then reads one command a line from standard input and runs one frame after
-// each: set KEY N, load N, click Class.Method, wait S, show.
+// each: set KEY N, load N, click Class.Method, slide NAME V, wait S, show.
 using System;
 using System.Globalization;
 using System.Linq;
@@ -38,7 +38,13 @@ public static class Program
         switch (words[0])
         {
             case "set":
-                // Stands in for the saves that code outside this project writes.
+                // Stands in for the saves that code outside this project writes. ADSUNLOCK is saved only
+                // by the store's purchase.
+                if (words[1] == "ADSUNLOCK")
+                {
+                    Console.WriteLine("error: ADSUNLOCK is saved only by the purchase");
+                    break;
+                }
                 PlayerPrefs.SetInt(words[1], int.Parse(words[2]));
                 break;
             case "load":
@@ -48,6 +54,9 @@ public static class Program
                 break;
             case "click":
                 Click(words[1]);
+                break;
+            case "slide":
+                Slide(words[1], float.Parse(words[2], CultureInfo.InvariantCulture));
                 break;
             case "wait":
                 for (int frames = (int)Math.Round(float.Parse(words[1], CultureInfo.InvariantCulture) / FrameSeconds); frames > 0; frames--)
@@ -77,6 +86,18 @@ public static class Program
             return;
         }
         method.Invoke(script, BindingFlags.DoNotWrapExceptions, null, null, null);
+    }
+
+    // Moves the slider as the player's drag does.
+    static void Slide(string name, float value)
+    {
+        Slider slider = EngineLoop.Objects.FirstOrDefault(o => o.name == name)?.GetComponent<Slider>();
+        if (slider == null)
+        {
+            Console.WriteLine("error: no slider " + name + " in this scene");
+            return;
+        }
+        slider.value = value;
     }
 
     static void Show()

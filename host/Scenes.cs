@@ -39,7 +39,7 @@ public static class Scenes
             camera.AddComponent<AudioSource>();
             camera.SetActive(true);
             Add<MainUIController>();
-            Add<MissionController>();
+            Add<MissionController>(Get("missionPanel"));
             Add<WeaponUpgradation>();
         });
         EngineLoop.RegisterScene(Level, () =>
@@ -66,18 +66,18 @@ public static class Scenes
     }
 
     /// <summary>
-    /// The loaded scene's script of that class, or null.
+    /// The loaded scene's script of that class on an active object, or null.
     /// </summary>
     public static MonoBehaviour Script(string className)
     {
-        return EngineLoop.Objects.Select(o => o.GetComponent<MonoBehaviour>()).FirstOrDefault(s => s != null && s.GetType().Name == className);
+        return EngineLoop.Objects.Where(o => o.activeSelf).Select(o => o.GetComponent<MonoBehaviour>()).FirstOrDefault(s => s != null && s.GetType().Name == className);
     }
 
-    // The script sits on an always-active object of its own; its public fields are wired as the
-    // editor wires them.
-    static void Add<T>() where T : MonoBehaviour
+    // The script sits on the scene object that holds it, else on an always-active object of its own;
+    // its public fields are wired as the editor wires them.
+    static void Add<T>(GameObject holder = null) where T : MonoBehaviour
     {
-        T script = new GameObject(typeof(T).Name + " (script)").AddComponent<T>();
+        T script = (holder ?? new GameObject(typeof(T).Name + " (script)")).AddComponent<T>();
         foreach (FieldInfo field in typeof(T).GetFields())
         {
             string name = joins.GetValueOrDefault(typeof(T).Name + "." + field.Name, field.Name);

@@ -48,10 +48,14 @@ namespace UnityEngine
         public static void Frame(float seconds)
         {
             clock += seconds * Time.timeScale;
-            List<MonoBehaviour> scripts = objects.Where(o => o.activeSelf).SelectMany(o => o.components.OfType<MonoBehaviour>()).ToList();
-            foreach (MonoBehaviour script in scripts.Where(started.Add).ToList())
+            List<MonoBehaviour> scripts = ActiveScripts();
+            // A script whose object another script's Start activates starts in this frame too.
+            for (List<MonoBehaviour> starting; (starting = scripts.Where(started.Add).ToList()).Count > 0; scripts = ActiveScripts())
             {
-                Call(script, "Start");
+                foreach (MonoBehaviour script in starting)
+                {
+                    Call(script, "Start");
+                }
             }
             foreach (MonoBehaviour script in scripts)
             {
@@ -68,6 +72,11 @@ namespace UnityEngine
                 pendingLoad = null;
                 LoadScene(index);
             }
+        }
+
+        static List<MonoBehaviour> ActiveScripts()
+        {
+            return objects.Where(o => o.activeSelf).SelectMany(o => o.components.OfType<MonoBehaviour>()).ToList();
         }
 
         internal static void Add(GameObject gameObject)

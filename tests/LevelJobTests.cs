@@ -56,8 +56,7 @@ public class LevelJobTests : HostTest
     public void HudFollowsTheSavesEveryFrameAndSavesTheSensitivity()
     {
         Play("LevelCount 1");
-        Scenes.Get("mouseSens").GetComponent<Slider>().value = 0.7f;
-        Run("set gernade 4", "set EnemyKilled 6");
+        Run("slide mouseSens 0.7", "set gernade 4", "set EnemyKilled 6");
 
         Assert.Equal("4", Text("gernadeCount"));
         Assert.Equal(0.5f, Scenes.Get("totalEnemeis").GetComponent<Slider>().value);

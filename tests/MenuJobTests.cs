@@ -41,7 +41,10 @@ public class MenuJobTests : HostTest
     {
         Time.timeScale = 0;
         Open(Scenes.Menu, "LevelCount 7", "gernade 2", "health 3", "injection 4", "silver 50", "gold 6", "energy 9", "1stOne 2", "2ndOne 5");
+        Assert.False(Active("playerFriend"));
+        Assert.Equal(0, Pref("ff"));
 
+        Run("set InGame 1", "load 0");
         Assert.True(Active("playerFriend"));
         Assert.Equal(1f, Time.timeScale);
         Assert.Equal(new[] { "2", "3", "4", "50", "6", "9", "Mission 7" },
@@ -55,7 +58,8 @@ public class MenuJobTests : HostTest
         Assert.False(Active("firstOne[1]"));
         Assert.Equal("20", Text("cash"));
 
-        Run("load 0");
+        Run("set InGame 1", "load 0");
+        Assert.True(Active("MissionPanel"));
         Assert.False(Active("playerFriend"));
     }
 
@@ -64,7 +68,7 @@ public class MenuJobTests : HostTest
     {
         foreach ((string slot, string key, int offset) in new[] { ("First", "1stOne", 0), ("Second", "2ndOne", 5), ("Third", "3rdOne", 10), ("Fourth", "4thOne", 15) })
         {
-            Open(Scenes.Menu, key + " 2", "MissionUp 0");
+            Open(Scenes.Menu, key + " 2", "MissionUp 0", "InGame 1");
             Run("click MissionController.On" + slot + "WeaponUp");
 
             Assert.Equal(2 + offset, Pref("Rifle"));
@@ -108,8 +112,8 @@ public class MenuJobTests : HostTest
         foreach ((string button, string shop) in new[] { ("MissionController.OnCashBuy", "cashBuy"), ("MissionController.OnGoldBuy", "goldBuy"), ("MissionController.OnEnergyBuy", "energyBuy"),
             ("WeaponUpgradation.SilverBuy", "cashBuy"), ("WeaponUpgradation.GoldBuy", "goldBuy"), ("WeaponUpgradation.EnergyBuy", "energyBuy") })
         {
-            Open(Scenes.Menu);
-            Run("click " + button);
+            Open(Scenes.Menu, "InGame 1");
+            Run("set ADSUNLOCK 1", "click " + button);
 
             Assert.True(Active(shop), button);
             Assert.True(Banner("defaultBanner"), button);
@@ -121,7 +125,7 @@ public class MenuJobTests : HostTest
     [Fact]
     public void ItemPurchaseChargesShowsTheIconAndAddsTheItemOnCollection()
     {
-        Open(Scenes.Menu, "silver 40");
+        Open(Scenes.Menu, "silver 40", "InGame 1");
         Run("click MissionController.OnGernadeBuy");
         Assert.Equal(1, Pref("HeavyWeapon"));
         Assert.True(Active("permissionPanel"));

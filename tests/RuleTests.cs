@@ -31,7 +31,7 @@ public class RuleTests : HostTest
     [Fact]
     public void MoneyShortOpensTheShopInsteadOfBuying()
     {
-        Open(Scenes.Menu, "gold 19", "silver 29", "energy 4");
+        Open(Scenes.Menu, "gold 19", "silver 29", "energy 4", "InGame 1");
         Run("click MainUIController.OnBuyFriend", "click MissionController.OnGernadeBuy", "click MissionController.OnStart");
         Assert.True(Active("goldBuy") && Active("cashBuy") && Active("energyBuy"));
         Assert.False(Active("friendbuy") || Active("permissionPanel") || Active("energyAnim"));
@@ -39,7 +39,7 @@ public class RuleTests : HostTest
 
         foreach ((string gold, string button) in new[] { ("29", "OnHealthBuy"), ("49", "OnInjectionBuy") })
         {
-            Open(Scenes.Menu, "gold " + gold);
+            Open(Scenes.Menu, "gold " + gold, "InGame 1");
             Run("click MissionController." + button);
             Assert.True(Active("goldBuy"), button);
             Assert.False(Active("permissionPanel"), button);
@@ -54,7 +54,7 @@ public class RuleTests : HostTest
     [Fact]
     public void EachItemIsChargedAtItsOwnPriceAndNoLeavesItUnbought()
     {
-        Open(Scenes.Menu, "gold 80");
+        Open(Scenes.Menu, "gold 80", "InGame 1");
         Run("click MissionController.OnHealthBuy", "click MissionController.OnYesPer", "click MissionController.OnEquipmentColl");
         Assert.Equal(50, Pref("gold"));
         Assert.Equal(1, Pref("health"));
@@ -66,7 +66,7 @@ public class RuleTests : HostTest
         Assert.True(Active("injectionI"));
         Assert.False(Active("healthI"));
 
-        Open(Scenes.Menu, "silver 30");
+        Open(Scenes.Menu, "silver 30", "InGame 1");
         Run("click MissionController.OnGernadeBuy", "click MissionController.OnNoPer");
         Assert.False(Active("permissionPanel") || Active("rewardPanel"));
         Assert.Equal(30, Pref("silver"));
@@ -104,7 +104,7 @@ public class RuleTests : HostTest
     [Fact]
     public void AdsUnlockShowsNoBannerAndNoInterstitial()
     {
-        Open(Scenes.Menu, "ADSUNLOCK 1");
+        Open(Scenes.Menu, "ADSUNLOCK 1", "InGame 1");
         Run("click MissionController.OnCashBuy", "click WeaponUpgradation.SilverBuy");
         Assert.True(Active("cashBuy"));
 
