@@ -439,23 +439,23 @@ public class InGameUI : MonoBehaviour
             case 1:
                 PlayerPrefs.SetInt("level1", 1);
                 PlayerPrefs.SetInt("silver", PlayerPrefs.GetInt("silver") + 100);
-                silver.text = "150";
+                silver.text = "100";
                 PlayerPrefs.SetInt("gold", PlayerPrefs.GetInt("gold") + 5);
                 gold.text = "5";
                 break;
             case 2:
                 PlayerPrefs.SetInt("level2", 1);
                 PlayerPrefs.SetInt("silver", PlayerPrefs.GetInt("silver") + 120);
-                silver.text = "170";
+                silver.text = "120";
                 PlayerPrefs.SetInt("gold", PlayerPrefs.GetInt("gold") + 10);
-                gold.text = "7";
+                gold.text = "10";
                 break;
             case 3:
                 PlayerPrefs.SetInt("level3", 1);
                 PlayerPrefs.SetInt("silver", PlayerPrefs.GetInt("silver") + 150);
                 silver.text = "150";
                 PlayerPrefs.SetInt("gold", PlayerPrefs.GetInt("gold") + 12);
-                gold.text = "10";
+                gold.text = "12";
                 break;
             case 4:
                 PlayerPrefs.SetInt("level4", 1);
@@ -469,14 +469,14 @@ public class InGameUI : MonoBehaviour
                 PlayerPrefs.SetInt("silver", PlayerPrefs.GetInt("silver") + 200);
                 silver.text = "200";
                 PlayerPrefs.SetInt("gold", PlayerPrefs.GetInt("gold") + 12);
-                gold.text = "14";
+                gold.text = "12";
                 break;
             case 6:
                 PlayerPrefs.SetInt("level6", 1);
                 PlayerPrefs.SetInt("silver", PlayerPrefs.GetInt("silver") + 210);
                 silver.text = "210";
                 PlayerPrefs.SetInt("gold", PlayerPrefs.GetInt("gold") + 12);
-                gold.text = "16";
+                gold.text = "12";
                 break;
             case 7:
                 PlayerPrefs.SetInt("level7", 1);
@@ -484,7 +484,7 @@ public class InGameUI : MonoBehaviour
                 PlayerPrefs.SetInt("silver", PlayerPrefs.GetInt("silver") + 220);
                 silver.text = "220";
                 PlayerPrefs.SetInt("gold", PlayerPrefs.GetInt("gold") + 12);
-                gold.text = "18";
+                gold.text = "12";
                 break;
             case 8:
                 PlayerPrefs.SetInt("level8", 1);
@@ -492,7 +492,7 @@ public class InGameUI : MonoBehaviour
                 PlayerPrefs.SetInt("silver", PlayerPrefs.GetInt("silver") + 230);
                 silver.text = "230";
                 PlayerPrefs.SetInt("gold", PlayerPrefs.GetInt("gold") + 12);
-                gold.text = "20";
+                gold.text = "12";
                 break;
             case 9:
                 PlayerPrefs.SetInt("level9", 1);
@@ -500,7 +500,7 @@ public class InGameUI : MonoBehaviour
                 PlayerPrefs.SetInt("silver", PlayerPrefs.GetInt("silver") + 240);
                 silver.text = "240";
                 PlayerPrefs.SetInt("gold", PlayerPrefs.GetInt("gold") + 12);
-                gold.text = "21";
+                gold.text = "12";
                 break;
             case 10:
                 PlayerPrefs.SetInt("level10", 1);
@@ -508,14 +508,14 @@ public class InGameUI : MonoBehaviour
                 PlayerPrefs.SetInt("silver", PlayerPrefs.GetInt("silver") + 250);
                 silver.text = "250";
                 PlayerPrefs.SetInt("gold", PlayerPrefs.GetInt("gold") + 12);
-                gold.text = "22";
+                gold.text = "12";
                 break;
             case 11:
                 PlayerPrefs.SetInt("level11", 1);
                 PlayerPrefs.SetInt("silver", PlayerPrefs.GetInt("silver") + 260);
                 silver.text = "260";
                 PlayerPrefs.SetInt("gold", PlayerPrefs.GetInt("gold") + 12);
-                gold.text = "24";
+                gold.text = "12";
                 break;
             case 12:
                 PlayerPrefs.SetInt("level12", 1);
@@ -745,6 +745,7 @@ public class InGameUI : MonoBehaviour
             gernadeChecker = PlayerPrefs.GetInt("gernade");
             if (gernadeChecker == 0)
             {
+                gernade1 = true;
                 return;
             }
             // Setting gernade to true is the signal for other code to throw. This method never
@@ -770,6 +771,7 @@ public class InGameUI : MonoBehaviour
             health1 = false;
             if (healther == 0)
             {
+                health1 = true;
                 return;
             }
             PlayerPrefs.SetInt("health", PlayerPrefs.GetInt("health") - 1);
@@ -822,6 +824,7 @@ public class InGameUI : MonoBehaviour
             healther = PlayerPrefs.GetInt("injection");
             if (healther == 0)
             {
+                bullet1 = true;
                 return;
             }
             PlayerPrefs.SetInt("injection", PlayerPrefs.GetInt("injection") - 1);

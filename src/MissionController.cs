@@ -551,7 +551,8 @@ public class MissionController : MonoBehaviour
 		cam.GetComponent<AudioSource> ().PlayOneShot (bonusSound);
 
 		// The item is added on collection, separately from the charge in OnYesPer. Both methods
-		// read the same HeavyWeapon value, so it must not change between them.
+		// read the same HeavyWeapon value, so it must not change between them. It is cleared once
+		// the item is added, so a second tap before the panel closes adds nothing.
 		switch (PlayerPrefs.GetInt ("HeavyWeapon")) 
 		{
 		case 1:
@@ -566,6 +567,7 @@ public class MissionController : MonoBehaviour
 				PlayerPrefs.SetInt ("injection", PlayerPrefs.GetInt ("injection") + 1);
 			break;
 		}
+		PlayerPrefs.SetInt ("HeavyWeapon", 0);
 
 		particleI.SetActive (true);
 		StartCoroutine (waitEquip ());

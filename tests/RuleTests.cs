@@ -142,6 +142,10 @@ public class RuleTests : HostTest
 
         Assert.False(hud.gernade || hud.healthInc || hud.bulletTime);
         Assert.Equal(new[] { 0, 0, 0 }, new[] { Pref("gernade"), Pref("health"), Pref("injection") });
+
+        // A press at zero leaves the button usable once an item is there again.
+        Run("set gernade 1", "set health 1", "set injection 1", "click InGameUI.OnGernade", "click InGameUI.OnHealth", "click InGameUI.OnBulletTime");
+        Assert.True(hud.gernade && hud.healthInc && hud.bulletTime);
     }
 
     [Theory]
