@@ -21,7 +21,6 @@ public class InGameUI : MonoBehaviour
     public Text silver;
     public Text gold;
 
-    private int totalEnemies;
     public Slider totalEnemeis;
 
     public GameObject pausePanel;
@@ -364,11 +363,10 @@ public class InGameUI : MonoBehaviour
         // EnemyKilled was zeroed just above, so this starts at 0. If LevelCount is outside 1 to
         // 30, no case stores TotalEnemies, so the value left from an earlier session is used, and
         // 0f/0f gives NaN.
-        totalEnemeis.GetComponent<Slider>().value = (float)PlayerPrefs.GetInt("EnemyKilled") / (float)PlayerPrefs.GetInt("TotalEnemies");
+        totalEnemeis.GetComponent<Slider>().value = (float)PlayerPrefs.GetInt("EnemyKilled") / PlayerPrefs.GetInt("TotalEnemies");
         mouseSens.value = PlayerPrefs.GetFloat("MouseSensitivity");
         StartCoroutine(tapper());
     }
-    int currentBullets;
     void Update()
     {
         // Grenade, health and injection counts can be changed elsewhere, so they are re-read from
@@ -376,7 +374,7 @@ public class InGameUI : MonoBehaviour
         gernadeCount.text = PlayerPrefs.GetInt("gernade").ToString();
         healthCount.text = PlayerPrefs.GetInt("health").ToString();
         InjectionCount.text = PlayerPrefs.GetInt("injection").ToString();
-        totalEnemeis.GetComponent<Slider>().value = (float)PlayerPrefs.GetInt("EnemyKilled") / (float)PlayerPrefs.GetInt("TotalEnemies");
+        totalEnemeis.GetComponent<Slider>().value = (float)PlayerPrefs.GetInt("EnemyKilled") / PlayerPrefs.GetInt("TotalEnemies");
         // The slider value is saved every frame, so the sensitivity survives a scene change
         // without a separate save step.
         PlayerPrefs.SetFloat("MouseSensitivity", mouseSens.value);
@@ -732,7 +730,6 @@ public class InGameUI : MonoBehaviour
         yield return new WaitForSeconds(2.5f);
         gernade1 = true;
     }
-    int gernadeChecker;
     /// <summary>
     /// Pressing again during the 2.5 second cooldown is ignored. The zero check stops the count
     /// from going below 0.
@@ -742,8 +739,7 @@ public class InGameUI : MonoBehaviour
         if (gernade1)
         {
             gernade1 = false;
-            gernadeChecker = PlayerPrefs.GetInt("gernade");
-            if (gernadeChecker == 0)
+            if (PlayerPrefs.GetInt("gernade") == 0)
             {
                 gernade1 = true;
                 return;
@@ -758,7 +754,6 @@ public class InGameUI : MonoBehaviour
     }
     public bool health1;
     public bool healthInc;
-    private int healther;
     /// <summary>
     /// This uses one kit and sets healthInc for other code to read. health1 is set back to true
     /// right away, so this button has no cooldown.
@@ -767,9 +762,8 @@ public class InGameUI : MonoBehaviour
     {
         if (health1)
         {
-            healther = PlayerPrefs.GetInt("health");
             health1 = false;
-            if (healther == 0)
+            if (PlayerPrefs.GetInt("health") == 0)
             {
                 health1 = true;
                 return;
@@ -821,8 +815,7 @@ public class InGameUI : MonoBehaviour
         if (bullet1)
         {
             bullet1 = false;
-            healther = PlayerPrefs.GetInt("injection");
-            if (healther == 0)
+            if (PlayerPrefs.GetInt("injection") == 0)
             {
                 bullet1 = true;
                 return;
