@@ -379,7 +379,7 @@ public class InGameUI : MonoBehaviour
         // without a separate save step.
         PlayerPrefs.SetFloat("MouseSensitivity", mouseSens.value);
         // Update keeps running after the win, so the once flag makes sure the four win coroutines,
-        // and the coin grant inside winPanelScene1, start only one time per scene load. If
+        // and the coin grant inside winPanelScene, start only one time per scene load. If
         // TotalEnemies is 0 this test passes on the first frame.
         if (PlayerPrefs.GetInt("EnemyKilled") >= PlayerPrefs.GetInt("TotalEnemies") && once)
         {
@@ -388,8 +388,8 @@ public class InGameUI : MonoBehaviour
             // win panel and the rating prompt both appear at 3.
             StartCoroutine(waitWin());
             StartCoroutine(rateUs());
+            StartCoroutine(hideWinLabel());
             StartCoroutine(winPanelScene());
-            StartCoroutine(winPanelScene1());
         
             
 
@@ -419,7 +419,7 @@ public class InGameUI : MonoBehaviour
         tapStart.SetActive(false);
         Time.timeScale = 1;
     }
-    IEnumerator winPanelScene()
+    IEnumerator hideWinLabel()
     {
         yield return new WaitForSeconds(2.99f);
         winLabel.SetActive(false);
@@ -430,7 +430,7 @@ public class InGameUI : MonoBehaviour
     /// at the moment of the win, even if the player leaves before the panel shows. The silver and
     /// gold texts are set here as fixed strings. They are not read back from PlayerPrefs.
     /// </summary>
-    IEnumerator winPanelScene1()
+    IEnumerator winPanelScene()
     {
         switch (levelNumber)
         {
@@ -725,7 +725,7 @@ public class InGameUI : MonoBehaviour
         StartCoroutine(lodingWait());
     }
     bool gernade1;
-    IEnumerator Waiter()
+    IEnumerator gernadeTimer()
     {
         yield return new WaitForSeconds(2.5f);
         gernade1 = true;
@@ -749,7 +749,7 @@ public class InGameUI : MonoBehaviour
             PlayerPrefs.SetInt("gernade", PlayerPrefs.GetInt("gernade") - 1);
             gernade = true;
             gernadeCount.text = PlayerPrefs.GetInt("gernade").ToString();
-            StartCoroutine(Waiter());
+            StartCoroutine(gernadeTimer());
         }
     }
     public bool health1;
