@@ -11,7 +11,7 @@ using UnityEngine.UI;
 
 public static class Program
 {
-    const float FrameSeconds = 1f / 60f;
+    public const float FrameSeconds = 1f / 60f;
 
     public static void Main()
     {

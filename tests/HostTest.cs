@@ -46,7 +46,7 @@ public abstract class HostTest
             PlayerPrefs.SetInt(words[0], int.Parse(words[1]));
         }
         EngineLoop.LoadScene(scene);
-        EngineLoop.Frame(1f / 60f);
+        EngineLoop.Frame(Program.FrameSeconds);
     }
 
     /// <summary>
