@@ -4,7 +4,7 @@ using UnityEngine.UI;
 using Xunit;
 
 /// <summary>
-/// One test a job of the level scene (JOBS.md 11-23).
+/// One test a job of the level scene.
 /// </summary>
 public class LevelJobTests : HostTest
 {

@@ -5,7 +5,7 @@ using UnityEngine.UI;
 using Xunit;
 
 /// <summary>
-/// One test a job of the menu scene (JOBS.md 1-10).
+/// One test a job of the menu scene.
 /// </summary>
 public class MenuJobTests : HostTest
 {
